@@ -1,0 +1,36 @@
+using UnityEngine;
+
+public class generatepollen : MonoBehaviour {
+
+	public GameObject pollen;
+	public GameObject pollen1;
+	public GameObject daisy;
+
+	private int myValue;
+	private int daisyRandomValue;
+	
+	// Update is called once per frame
+	void Update () {
+
+		Vector3 lp = new Vector3(transform.position.x, transform.position.y, 0.0f);
+		// Spawns only while the object is between x -5 and 4.
+		if(lp.x > -5.0f && lp.x < 4.0f){
+			// Random.Range(1,500) returns 1 to 499. Each pollen type therefore has a 1 in 499
+			// chance per frame, so the spawn rate depends on the frame rate.
+			myValue = Random.Range(1,500);
+			if(myValue == 5){
+				GameObject pCloned = Instantiate(pollen, new Vector3(transform.position.x, transform.position.y + 1.2f, transform.position.z), transform.rotation) as GameObject;
+			}
+			
+			if(myValue == 10){
+				GameObject pCloned = Instantiate(pollen1, new Vector3(transform.position.x, transform.position.y + 1.2f, transform.position.z), transform.rotation) as GameObject;
+			}
+
+			// The daisy has a 1 in 999 chance per frame.
+			daisyRandomValue = Random.Range(1,1000);
+			if(daisyRandomValue == 50){
+				GameObject pCloned = Instantiate(daisy, new Vector3(transform.position.x, transform.position.y + 1.2f, transform.position.z), transform.rotation) as GameObject;
+			}
+		}
+	}
+}

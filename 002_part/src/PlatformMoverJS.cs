@@ -1,0 +1,58 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public partial class PlatformMoverJS : MonoBehaviour
+{
+   /// <summary>
+   /// Captures the start position once; it is the low end of travel, and the high end is this plus
+   /// maxAmount.
+   /// </summary>
+   public new virtual void Start ()
+   {
+      this.Xpos =  this.transform.position.x;
+      this.Ypos =  this.transform.position.y;
+   }
+
+   public new virtual void Update ()
+   {
+      // The max flag flips only at the two ends, so between them the platform keeps its current
+      // direction.
+      if (this.Vert) {
+         if (this.transform.position.y >= (this.Ypos + this.maxAmount)) {
+            this.max = true;
+         } else if (this.transform.position.y <= (this.Ypos)) {
+            this.max = false;
+         }
+      } else if (this.transform.position.x >= (this.Xpos + this.maxAmount)) {
+         this.max = true;
+      } else if (this.transform.position.x <= (this.Xpos)) {
+         this.max = false;
+      }
+      if (this.Vert) {
+         if (this.max) {
+            var tempVector = this.transform.position;
+            // Step is per frame, not scaled by time, so speed depends on frame rate; e.g. step
+            // 0.05 at 60 fps moves 3 units per second.
+            tempVector.y = this.transform.position.y - this.step;
+            this.transform.position = tempVector;
+         } else {
+            var tempVector2 = this.transform.position;
+            tempVector2.y = this.transform.position.y + this.step;
+            this.transform.position = tempVector2;
+         }
+      } else if (this.max) {
+         var tempVector3 = this.transform.position;
+         tempVector3.x = this.transform.position.x - this.step;
+         this.transform.position = tempVector3;
+      } else {
+         var tempVector4 = this.transform.position;
+         tempVector4.x = this.transform.position.x + this.step;
+         this.transform.position = tempVector4;
+      }
+   }
+
+   public new virtual void Main ()
+   {
+   }
+}
