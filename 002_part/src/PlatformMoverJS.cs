@@ -4,6 +4,13 @@ using UnityEngine;
 [Serializable]
 public partial class PlatformMoverJS : MonoBehaviour
 {
+   public float Xpos;
+   public float Ypos;
+   public float maxAmount;
+   public float step;
+   public bool Vert;
+   public bool max;
+
    /// <summary>
    /// Captures the start position once; it is the low end of travel, and the high end is this plus
    /// maxAmount.
