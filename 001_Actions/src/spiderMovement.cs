@@ -108,9 +108,8 @@ public class spiderMovement : MonoBehaviour {
 			MoveTowardsTarget2(9.72f,0,0);
 		}
 		
-		// Step 3 ignores xOffset, so on tables 10 to 12 it runs at -0.4 instead of 0.1.
 		if (startLeaning.gCondition == 5 && startLeaning.learnIndex == 3) {
-			MoveTowardsTarget(-0.4f,-5.9f,0);
+			MoveTowardsTarget(-0.4f+xOffset,-5.9f,0);
 		}
 		if (startLeaning.gCondition == 6 && startLeaning.learnIndex == 3) {
 			MoveTowardsTarget2(9.72f,0,0);
@@ -235,8 +234,7 @@ public class spiderMovement : MonoBehaviour {
 			startLeaning.gCondition = 13;
 			startLeaning.learnIndex=7;
 			startLeaning.gLearnProgress = 7;
-			// This step plays sfx[1] where the others play sfx[2].
-			AudioSource.PlayClipAtPoint(sfx[1],sp.transform.position,0.5f);
+			AudioSource.PlayClipAtPoint(sfx[2],sp.transform.position,0.5f);
 		}
 		if (startLeaning.gCondition == 14 && startLeaning.learnIndex == 7 && pCondition == 7 && startLeaning.gIsVoiceReady == 8) {
 			pCondition = 8;
