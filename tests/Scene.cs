@@ -1,5 +1,6 @@
 using System;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 // The game's state is static: one test at a time, each from an empty scene.
@@ -24,6 +25,13 @@ public abstract class Scene : IDisposable {
 
 	protected static T Add<T> (string name) where T : Component, new() {
 		return new GameObject(name).AddComponent<T>();
+	}
+
+	protected static Text Label<T> () where T : MonoBehaviour, new() {
+		GameObject label = new GameObject("Label");
+		Text text = label.AddComponent<Text>();
+		label.AddComponent<T>();
+		return text;
 	}
 
 	protected static AudioClip[] Clips (int count) {

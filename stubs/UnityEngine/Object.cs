@@ -41,14 +41,20 @@ namespace UnityEngine {
 		}
 
 		public static Object FindObjectOfType (System.Type type) {
+			Object[] found = FindObjectsOfType(type);
+			return found.Length == 0 ? null : found[0];
+		}
+
+		public static Object[] FindObjectsOfType (System.Type type) {
+			List<Object> found = new List<Object>();
 			foreach (GameObject go in Host.scene) {
 				foreach (Component component in go.components) {
 					if (type.IsInstanceOfType(component)) {
-						return component;
+						found.Add(component);
 					}
 				}
 			}
-			return null;
+			return found.ToArray();
 		}
 
 		public static void DontDestroyOnLoad (Object target) {
