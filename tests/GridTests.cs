@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
 using Xunit;
 
 // J7: the word grid.
@@ -40,5 +41,14 @@ public class GridTests : Scene {
 			Assert.Equal(1, map.Values.Count(info => info.direction == Direction.VERTICAL && info != longest));
 			Assert.Equal(1, map.Values.Count(info => info.cell.y >= 8));
 		}
+	}
+
+	[Fact]
+	public void AListShorterThanTheCountGivesAllItsWords () {
+		Dictionary<Cell, WordInfo> map = null;
+		Task run = Task.Run(() => new GridGenerator().generateGrid(new List<string> { "Elephant", "Cat", "Dog" }, 5, 5, 10, (words, grid) => map = grid));
+
+		Assert.True(run.Wait(5000));
+		Assert.Equal(new[] { "cat", "dog", "elephant" }, map.Values.Select(info => info.word).OrderBy(w => w));
 	}
 }

@@ -17,8 +17,9 @@ public class GridGenerator {
 
 	 
 	/// <summary>
-	/// Retries with a new random sublist until the map holds at least wordCount entries. Entries
-	/// are keyed by start cell, so two words starting on one cell keep only one and force a retry.
+	/// Retries with a new random sublist until the map holds all its words: wordCount, or the whole
+	/// list when that is shorter. Entries are keyed by start cell, so two words starting on one cell
+	/// keep only one and force a retry.
 	/// </summary>
 	public void generateGrid(List<string> fullWordList, int wordCount, int gridWidth, int gridHeight, OnGridGenerated onGridGenerated) {
 		Dictionary<Cell, WordInfo> map = null;
@@ -27,7 +28,7 @@ public class GridGenerator {
 			words = getWordSublist (fullWordList, wordCount);
 			map = generateMap (makeNewLowerList (words), gridWidth, gridHeight);
 
-			if (map.Count < wordCount) {
+			if (map.Count < words.Count) {
 				Debug.Log ("generation failed");
                 map = null;
 			}
@@ -140,13 +141,13 @@ public class GridGenerator {
 
 	/// <summary>
 	/// Example: crossings at index 1 of "cat" and index 3 of "horse" give shift 3, width 5. An
-	/// empty group gives 0 and 0.
+	/// empty group gives shift 0 and width 1, the longest word's own column.
 	/// </summary>
 	private void calculateGroupWidth(List<Word> group) {
 		int letterToRight = 0;
 		int letterToleft = 0;
 		int wordStartIndex = 0;
-		int wordWidth = 0;
+		int wordWidth = 1;
 
 		for (int i = 0; i <  group.Count; i++) {
 			Word word = group [i];
