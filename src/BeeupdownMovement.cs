@@ -10,10 +10,6 @@ public class BeeupdownMovement : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        //Bee's position always be 0 in z axis
-        Vector3 pos = new Vector3(transform.position.x, transform.position.y, 0);
-
-
         float horizontal = CFInput.GetAxis("Horizontal");
         // Each axis overwrites only its own velocity component. For axis values in -1..1, speed on
         // each axis stays within maxSpeed.

@@ -6,9 +6,7 @@ public class DaisyCS : MonoBehaviour {
 	public AudioClip[] soundefx;
 
 	void Update () {
-		Vector3 pos = new Vector3 (transform.position.x, transform.position.y, 0.0f);
-		double ang =  pos.y;
-		if(ang > 6.0f){
+		if(transform.position.y > 6.0f){
 			Destroy (DaisyGroup.gameObject);
 			
 		}
@@ -26,7 +24,7 @@ public class DaisyCS : MonoBehaviour {
 				AudioSource.PlayClipAtPoint(soundefx[1], transform.position, 0.5f);	
 			}
 
-			GameObject clone = Instantiate (effect, new Vector3(transform.position.x, transform.position.y + 1.2f, transform.position.z), transform.rotation) as GameObject;
+			Instantiate (effect, new Vector3(transform.position.x, transform.position.y + 1.2f, transform.position.z), transform.rotation);
 			
 			BeeGameState.gPlayerScore += 10;
 			// Destroying the group, not just this object, removes the whole flower.

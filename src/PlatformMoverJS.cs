@@ -15,13 +15,13 @@ public partial class PlatformMoverJS : MonoBehaviour
    /// Captures the start position once; it is the low end of travel, and the high end is this plus
    /// maxAmount.
    /// </summary>
-   public new virtual void Start ()
+   public virtual void Start ()
    {
       this.Xpos =  this.transform.position.x;
       this.Ypos =  this.transform.position.y;
    }
 
-   public new virtual void Update ()
+   public virtual void Update ()
    {
       // The max flag flips only at the two ends, so between them the platform keeps its current
       // direction.
@@ -59,7 +59,7 @@ public partial class PlatformMoverJS : MonoBehaviour
       }
    }
 
-   public new virtual void Main ()
+   public virtual void Main ()
    {
    }
 }

@@ -17,9 +17,8 @@ public class bounceFrog : MonoBehaviour {
 			jumpforce = Random.Range(100.0f,350.0f);
 			frog.GetComponent<Rigidbody2D>().AddForce(new Vector2(0,jumpforce));
 
-			Vector3 lookpos = new Vector3(fmgroup.transform.position.x,fmgroup.transform.position.y,0);
 			// Plays the sound only while the group is between x -4 and 7.
-			if(lookpos.x > -4.0f && lookpos.x < 7.0f){
+			if(fmgroup.transform.position.x > -4.0f && fmgroup.transform.position.x < 7.0f){
 				AudioSource.PlayClipAtPoint(soundefx[0],transform.position,0.5f);
 			}
 		}

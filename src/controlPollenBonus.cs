@@ -19,7 +19,7 @@ public class controlPollenBonus : MonoBehaviour {
 		// state to 51. The exact equality means skipping past 50 skips the bonus.
 		if(BeeGameState.gPollenCount == 50 && (BeeGameState.gBonusCondition == 0)){
 			blankAnimate.SetTrigger("show_trigger");
-			GameObject pCloned = Instantiate(timebox, new Vector3(spawnPoint.transform.position.x, spawnPoint.transform.position.y + 1.2f, spawnPoint.transform.position.z), spawnPoint.transform.rotation) as GameObject;
+			Instantiate(timebox, new Vector3(spawnPoint.transform.position.x, spawnPoint.transform.position.y + 1.2f, spawnPoint.transform.position.z), spawnPoint.transform.rotation);
 			BeeGameState.gPlayerScore = BeeGameState.gPlayerScore + 100;
 			BeeGameState.gBonusCondition = 51;
 		}
@@ -34,7 +34,7 @@ public class controlPollenBonus : MonoBehaviour {
 		//second part//
 		if(BeeGameState.gPollenCount == 100 && (BeeGameState.gBonusCondition == 100)){
 			blankAnimate.SetTrigger("show_trigger");
-			GameObject pCloned = Instantiate(timebox, new Vector3(spawnPoint.transform.position.x, spawnPoint.transform.position.y + 1.2f, spawnPoint.transform.position.z), spawnPoint.transform.rotation) as GameObject;
+			Instantiate(timebox, new Vector3(spawnPoint.transform.position.x, spawnPoint.transform.position.y + 1.2f, spawnPoint.transform.position.z), spawnPoint.transform.rotation);
 			BeeGameState.gPlayerScore = BeeGameState.gPlayerScore + 500;
 			BeeGameState.gBonusCondition = 101;
 		}

@@ -12,24 +12,23 @@ public class generatepollen : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		Vector3 lp = new Vector3(transform.position.x, transform.position.y, 0.0f);
 		// Spawns only while the object is between x -5 and 4.
-		if(lp.x > -5.0f && lp.x < 4.0f){
+		if(transform.position.x > -5.0f && transform.position.x < 4.0f){
 			// Random.Range(1,500) returns 1 to 499. Each pollen type therefore has a 1 in 499
 			// chance per frame, so the spawn rate depends on the frame rate.
 			myValue = Random.Range(1,500);
 			if(myValue == 5){
-				GameObject pCloned = Instantiate(pollen, new Vector3(transform.position.x, transform.position.y + 1.2f, transform.position.z), transform.rotation) as GameObject;
+				Instantiate(pollen, new Vector3(transform.position.x, transform.position.y + 1.2f, transform.position.z), transform.rotation);
 			}
 			
 			if(myValue == 10){
-				GameObject pCloned = Instantiate(pollen1, new Vector3(transform.position.x, transform.position.y + 1.2f, transform.position.z), transform.rotation) as GameObject;
+				Instantiate(pollen1, new Vector3(transform.position.x, transform.position.y + 1.2f, transform.position.z), transform.rotation);
 			}
 
 			// The daisy has a 1 in 999 chance per frame.
 			daisyRandomValue = Random.Range(1,1000);
 			if(daisyRandomValue == 50){
-				GameObject pCloned = Instantiate(daisy, new Vector3(transform.position.x, transform.position.y + 1.2f, transform.position.z), transform.rotation) as GameObject;
+				Instantiate(daisy, new Vector3(transform.position.x, transform.position.y + 1.2f, transform.position.z), transform.rotation);
 			}
 		}
 	}

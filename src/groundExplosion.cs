@@ -11,7 +11,7 @@ public class groundExplosion : MonoBehaviour {
 		// play.
 		if(col.gameObject.tag == "AlienBomb"){
 			AudioSource.PlayClipAtPoint(lvsound[0],sp.transform.position,0.5f);
-			GameObject pCloned = Instantiate(effect,new Vector3(col.transform.position.x, col.transform.position.y, transform.position.z),transform.rotation) as GameObject;
+			Instantiate(effect,new Vector3(col.transform.position.x, col.transform.position.y, transform.position.z),transform.rotation);
 			Destroy(col.gameObject,1.0f);
 		}
 	}

@@ -13,7 +13,7 @@ public class spawnMagpie : MonoBehaviour {
 		int number = Random.Range(1, 200);
 		if ( BeeGameState.gBirdSpawn == 0 ) {
 		if ( number == 20 ) {
-		GameObject coinInstance =  Instantiate(magpie, new Vector3(transform.position.x, transform.position.y, transform.position.z), transform.rotation) as GameObject;
+		Instantiate(magpie, new Vector3(transform.position.x, transform.position.y, transform.position.z), transform.rotation);
 		// Blocks further spawns until gBirdSpawn is 0 again.
 		BeeGameState.gBirdSpawn = 1;
 		}

@@ -24,11 +24,11 @@ public class sprite2dTouch2 : MonoBehaviour
 		
 				if( rayCastHit2D )
 				{
-					if(rayCastHit2D.collider.name.ToString() == "learn1")
+					if(rayCastHit2D.collider.name == "learn1")
 					{
 						AudioSource.PlayClipAtPoint(soundefx[0],transform.position, 0.5f);
 					}
-					if(rayCastHit2D.collider.name.ToString() == "PlayGameBtn")
+					if(rayCastHit2D.collider.name == "PlayGameBtn")
 					{
 						AudioSource.PlayClipAtPoint(soundefx[0],transform.position, 0.5f);
 					}
