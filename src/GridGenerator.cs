@@ -72,10 +72,10 @@ public class GridGenerator {
 		var group = new List<Word> ();
 
 		for (int i = 0; i < longestWord.Length; i++) {
-			char subWord = longestWord [i];
+			char letter = longestWord [i];
 			for (int j = 0; j < words.Count; ++j) {
 				string word = words [j];
-				int index = word.IndexOf (subWord);
+				int index = word.IndexOf (letter);
 
 				if (index != -1) {
 					var newWord = new Word ();

@@ -38,24 +38,24 @@ public partial class PlatformMoverJS : MonoBehaviour
       }
       if (this.Vert) {
          if (this.max) {
-            var tempVector = this.transform.position;
+            var position = this.transform.position;
             // Step is per frame, not scaled by time, so speed depends on frame rate; e.g. step
             // 0.05 at 60 fps moves 3 units per second.
-            tempVector.y = this.transform.position.y - this.step;
-            this.transform.position = tempVector;
+            position.y = this.transform.position.y - this.step;
+            this.transform.position = position;
          } else {
-            var tempVector2 = this.transform.position;
-            tempVector2.y = this.transform.position.y + this.step;
-            this.transform.position = tempVector2;
+            var position = this.transform.position;
+            position.y = this.transform.position.y + this.step;
+            this.transform.position = position;
          }
       } else if (this.max) {
-         var tempVector3 = this.transform.position;
-         tempVector3.x = this.transform.position.x - this.step;
-         this.transform.position = tempVector3;
+         var position = this.transform.position;
+         position.x = this.transform.position.x - this.step;
+         this.transform.position = position;
       } else {
-         var tempVector4 = this.transform.position;
-         tempVector4.x = this.transform.position.x + this.step;
-         this.transform.position = tempVector4;
+         var position = this.transform.position;
+         position.x = this.transform.position.x + this.step;
+         this.transform.position = position;
       }
    }
 

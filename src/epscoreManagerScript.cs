@@ -17,10 +17,9 @@ public class epscoreManagerScript : MonoBehaviour {
 		// Score is gQuestionCount / gAttempt * 100, truncated. For example, 12 of 15 gives 80. The
 		// gAttempt > 0 check avoids dividing by zero.
 		if(GlobalName.gAttempt > 0 && (startpractice.questionId == 14)){
-			float a = GlobalName.gQuestionCount;
-			float b = GlobalName.gAttempt;
-			float c = (a/b)*100.0f;
-			newscore = (int)c;
+			float questionCount = GlobalName.gQuestionCount;
+			float attempts = GlobalName.gAttempt;
+			newscore = (int)((questionCount/attempts)*100.0f);
 			epscore.text = "Score : " + newscore;
 		}		
 

@@ -6,7 +6,7 @@ public class generatepollen : MonoBehaviour {
 	public GameObject pollen1;
 	public GameObject daisy;
 
-	private int myValue;
+	private int pollenRandomValue;
 	private int daisyRandomValue;
 	
 	// Update is called once per frame
@@ -16,12 +16,12 @@ public class generatepollen : MonoBehaviour {
 		if(transform.position.x > -5.0f && transform.position.x < 4.0f){
 			// Random.Range(1,500) returns 1 to 499. Each pollen type therefore has a 1 in 499
 			// chance per frame, so the spawn rate depends on the frame rate.
-			myValue = Random.Range(1,500);
-			if(myValue == 5){
+			pollenRandomValue = Random.Range(1,500);
+			if(pollenRandomValue == 5){
 				Instantiate(pollen, new Vector3(transform.position.x, transform.position.y + 1.2f, transform.position.z), transform.rotation);
 			}
 			
-			if(myValue == 10){
+			if(pollenRandomValue == 10){
 				Instantiate(pollen1, new Vector3(transform.position.x, transform.position.y + 1.2f, transform.position.z), transform.rotation);
 			}
 

@@ -92,87 +92,87 @@ public class spiderMovement : MonoBehaviour {
 			}
 		}
 		// Each step has an odd gCondition, where the character leaves the screen vertically, and
-		// an even one, where MoveTowardsTarget2 slides that step's voice box; gCondition only
+		// an even one, where MoveVoiceBoxTowardsTarget slides that step's voice box; gCondition only
 		// moves from odd to even outside this file.
 		if (startLeaning.gCondition == 1 && startLeaning.learnIndex == 1) {
 			MoveTowardsTarget(-0.4f+xOffset,5.9f,0);
 		}
 		if (startLeaning.gCondition == 2 && startLeaning.learnIndex == 1) {
-			MoveTowardsTarget2(9.72f,0,0);
+			MoveVoiceBoxTowardsTarget(9.72f,0,0);
 		}
 		
 		if (startLeaning.gCondition == 3 && startLeaning.learnIndex == 2) {
 			MoveTowardsTarget(-0.4f+xOffset,-5.9f,0);
 		}
 		if (startLeaning.gCondition == 4 && startLeaning.learnIndex == 2) {
-			MoveTowardsTarget2(9.72f,0,0);
+			MoveVoiceBoxTowardsTarget(9.72f,0,0);
 		}
 		
 		if (startLeaning.gCondition == 5 && startLeaning.learnIndex == 3) {
 			MoveTowardsTarget(-0.4f+xOffset,-5.9f,0);
 		}
 		if (startLeaning.gCondition == 6 && startLeaning.learnIndex == 3) {
-			MoveTowardsTarget2(9.72f,0,0);
+			MoveVoiceBoxTowardsTarget(9.72f,0,0);
 		}
 		
 		if (startLeaning.gCondition == 7 && startLeaning.learnIndex == 4) {
 			MoveTowardsTarget(-0.4f+xOffset,-5.9f,0);
 		}
 		if (startLeaning.gCondition == 8 && startLeaning.learnIndex == 4) {
-			MoveTowardsTarget2(9.72f,0,0);
+			MoveVoiceBoxTowardsTarget(9.72f,0,0);
 		}
 		
 		if (startLeaning.gCondition == 9 && startLeaning.learnIndex == 5) {
 			MoveTowardsTarget(-0.4f+xOffset,-5.9f,0);
 		}
 		if (startLeaning.gCondition == 10 && startLeaning.learnIndex == 5) {
-			MoveTowardsTarget2(9.72f,0,0);
+			MoveVoiceBoxTowardsTarget(9.72f,0,0);
 		}
 		
 		if (startLeaning.gCondition == 11 && startLeaning.learnIndex == 6) {
 			MoveTowardsTarget(-0.4f+xOffset,-5.9f,0);
 		}
 		if (startLeaning.gCondition == 12 && startLeaning.learnIndex == 6) {
-			MoveTowardsTarget2(9.72f,0,0);
+			MoveVoiceBoxTowardsTarget(9.72f,0,0);
 		}		
 		if (startLeaning.gCondition == 13 && startLeaning.learnIndex == 7) {
 			MoveTowardsTarget(-0.4f-xOffsetL,5.9f,0);
 		}
 		if (startLeaning.gCondition == 14 && startLeaning.learnIndex == 7) {
-			MoveTowardsTarget2(9.72f,0,0);
+			MoveVoiceBoxTowardsTarget(9.72f,0,0);
 		}
 		if (startLeaning.gCondition == 15 && startLeaning.learnIndex == 8) {
 			MoveTowardsTarget(-0.4f-xOffsetL,-5.9f,0);
 		}
 		if (startLeaning.gCondition == 16 && startLeaning.learnIndex == 8) {
-			MoveTowardsTarget2(9.72f,0,0);
+			MoveVoiceBoxTowardsTarget(9.72f,0,0);
 		}
 		if (startLeaning.gCondition == 17 && startLeaning.learnIndex == 9) {
 			MoveTowardsTarget(-0.4f-xOffsetL,-5.9f,0);
 		}
 		if (startLeaning.gCondition == 18 && startLeaning.learnIndex == 9) {
-			MoveTowardsTarget2(9.72f,0,0);
+			MoveVoiceBoxTowardsTarget(9.72f,0,0);
 		}
 		
 		if (startLeaning.gCondition == 19 && startLeaning.learnIndex == 10) {
 			MoveTowardsTarget(-0.4f-xOffsetL,-5.9f,0);
 		}
 		if (startLeaning.gCondition == 20 && startLeaning.learnIndex == 10) {
-			MoveTowardsTarget2(9.72f,0,0);
+			MoveVoiceBoxTowardsTarget(9.72f,0,0);
 		}
 		
 		if (startLeaning.gCondition == 21 && startLeaning.learnIndex == 11) {
 			MoveTowardsTarget(-0.4f-xOffsetL,-5.9f,0);
 		}
 		if (startLeaning.gCondition == 22 && startLeaning.learnIndex == 11) {
-			MoveTowardsTarget2(9.72f,0,0);
+			MoveVoiceBoxTowardsTarget(9.72f,0,0);
 		}
 		
 		if (startLeaning.gCondition == 23 && startLeaning.learnIndex == 12) {
 			MoveTowardsTarget(-0.4f-xOffsetL,-5.9f,0);
 		}
 		if (startLeaning.gCondition == 24 && startLeaning.learnIndex == 12) {
-			MoveTowardsTarget2(9.72f,0,0);
+			MoveVoiceBoxTowardsTarget(9.72f,0,0);
 		}						
 	}
 	/// <summary>
@@ -295,7 +295,7 @@ public class spiderMovement : MonoBehaviour {
 	/// Uses the character's position only to pick the direction, but moves the voice box instead,
 	/// so the distance check stays fixed while the box is moving.
 	/// </summary>
-	void MoveTowardsTarget2(float xvalue, float yvalue, float zvalue) {	
+	void MoveVoiceBoxTowardsTarget(float xvalue, float yvalue, float zvalue) {	
 		Vector3 target = new Vector3(xvalue,yvalue,zvalue);
 		Vector3 currentPosition = transform.position;
 		if (Vector3.Distance(currentPosition, target) > 0.1f) {

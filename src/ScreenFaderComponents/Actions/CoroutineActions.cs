@@ -136,13 +136,13 @@ namespace ScreenFaderComponents.Actions
             if (args == null || args.Length == 0) { throw new System.ArgumentNullException(); }
 
             string sceneName = args[0].ToString();
-            int result = 0;
+            int buildIndex = 0;
 
             // A numeric argument such as "3" loads the scene at build index 3. Any other text is
             // loaded by name.
-            if (int.TryParse(sceneName, out result))
+            if (int.TryParse(sceneName, out buildIndex))
             {
-                Application.LoadLevel(result);
+                Application.LoadLevel(buildIndex);
             }
             else
             {
