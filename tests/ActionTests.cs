@@ -4,7 +4,7 @@ using UnityEngine;
 using ScreenFaderComponents.Actions;
 using Xunit;
 
-// J2: the fader's actions.
+// The fader's actions.
 public class ActionTests : Scene {
 
 	class Routines : MonoBehaviour {

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// J11: the bee game, Game3.
+// The bee game, Game3.
 public class BeeGameTests : Scene {
 
 	static int Count (string name) {

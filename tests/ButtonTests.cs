@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// J3 and J4: the mini-game buttons and the again and new table buttons.
+// The mini-game buttons and the again and new table buttons.
 public class ButtonTests : Scene {
 
 	// The button's fade in, level load and fade out.

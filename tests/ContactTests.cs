@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// J13 and J14: the frog and the mother's contacts, AutoDelete and the moving platform.
+// The frog and the mother's contacts, AutoDelete and the moving platform.
 public class ContactTests : Scene {
 
 	static Collision2D Contact (string tag) {

@@ -2,7 +2,7 @@ using UnityEngine;
 using ScreenFaderComponents.Enumerators;
 using Xunit;
 
-// J1: fade and scene change.
+// Fade and scene change.
 public class FadeTests : Scene {
 
 	[Fact]

@@ -3,7 +3,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using Xunit;
 
-// J7: the word grid.
+// The word grid.
 public class GridTests : Scene {
 
 	[Fact]

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// J12: the invader game, Game2.
+// The invader game, Game2.
 public class InvaderTests : Scene {
 
 	static Collider2D Tagged (string tag) {

@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// J9: the lesson scene, LearnLevel.
+// The lesson scene, LearnLevel.
 public class LessonTests : Scene {
 
 	class Card {

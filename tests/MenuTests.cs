@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// J8: the game menu.
+// The game menu.
 public class MenuTests : Scene {
 
 	static SpriteRenderer Icon<T> () where T : MonoBehaviour, new() {

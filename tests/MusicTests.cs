@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// J5 and J6: the background music and the sound effects.
+// The background music and the sound effects.
 public class MusicTests : Scene {
 
 	static GameObject Music () {

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// J10: the practice round, practiceLevel.
+// The practice round, practiceLevel.
 public class PracticeTests : Scene {
 
 	static Animator EndPanel () {
